@@ -9,7 +9,7 @@ internal class Module1
 {
     // time warp control pannel module entry
     [STAThread]
-    internal static int main(string[] args)
+    internal static int Main(string[] args)
     {
         bool startUI =true;
         TimeWarpControlPannel.Form1 tmpTimeWarpCPL;

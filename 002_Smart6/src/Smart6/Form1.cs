@@ -759,8 +759,8 @@ namespace Smart6
             #region dualbios判斷
             if (DBiosState == true)
             {
-                //當為正常圖片(DBios_n)時設定成打勾圖片
-                if (btnDBios.Image == Properties.Resources.DBios_n) btnDBios.Image = Properties.Resources.DBios_ok;
+                //執行中: 每次掃描都設定成打勾圖片
+                btnDBios.Image = Properties.Resources.DBios_ok;
 
             }
             else
@@ -775,8 +775,8 @@ namespace Smart6
             // A tool that is not running is always set back to the normal image on every tick.
             if (TLockState == true)
             {
-                //當為正常圖片(TLock_n)時設定成打勾圖片
-                if (btnTLock.Image == Properties.Resources.TLock_n) btnTLock.Image = Properties.Resources.TLock_ok;
+                //執行中: 每次掃描都設定成打勾圖片
+                btnTLock.Image = Properties.Resources.TLock_ok;
             }
             else
             {
@@ -789,8 +789,8 @@ namespace Smart6
             #region Quickboot判斷
             if (QBootState == true)
             {
-                //當為正常圖片(QBoot_n)時設定成打勾圖片
-                if (btnQBoot.Image == Properties.Resources.QBoot_n) btnQBoot.Image = Properties.Resources.QBoot_ok;
+                //執行中: 每次掃描都設定成打勾圖片
+                btnQBoot.Image = Properties.Resources.QBoot_ok;
             }
             else
             {
@@ -803,8 +803,8 @@ namespace Smart6
             #region 錄影判定
             if (Recorder == true)
             {
-                //當為正常圖片(Recorder_n)時設定成打勾圖片
-                if (btnRecorder.Image == Properties.Resources.Recorder_n) btnRecorder.Image = Properties.Resources.Recorder_ok;
+                //執行中: 每次掃描都設定成打勾圖片
+                btnRecorder.Image = Properties.Resources.Recorder_ok;
             }
             else
             {

@@ -1,0 +1,36 @@
+using System.Windows.Forms;
+
+namespace SrdUI
+{
+    /// <summary>
+    /// Same values as Windows Forms' ToolTipIcon.
+    /// </summary>
+    public enum TooltipIcon
+    {
+        None = 0,
+        Info = 1,
+        Warning = 2,
+        Error = 3,
+    }
+
+    /// <summary>
+    /// A balloon tip shown on its Parent control.
+    /// </summary>
+    public class EditBalloon
+    {
+        private ToolTip m_tip = new ToolTip();
+
+        public string Title { get; set; }
+        public TooltipIcon TitleIcon { get; set; }
+        public string Text { get; set; }
+        public Control Parent { get; set; }
+
+        public void Show()
+        {
+            m_tip.IsBalloon = true;
+            m_tip.ToolTipTitle = Title;
+            m_tip.ToolTipIcon = (ToolTipIcon)TitleIcon;
+            m_tip.Show(Text, Parent, 3000);
+        }
+    }
+}
