@@ -13,4 +13,4 @@ cp "$packages"xunit.runner.console/2.9.3/tools/net48/* tests/out/
 scratch=$(mktemp -d)
 trap 'rm -rf "$scratch"' EXIT
 HOME=$scratch MONO_IOMAP=all MONO_REGISTRY_PATH=$scratch/registry \
-    xvfb-run -a mono tests/out/xunit.console.exe tests/out/Smart6.Tests.dll -parallel none
+    xvfb-run -a mono tests/out/xunit.console.exe tests/out/Smart6.Tests.dll -parallel none -noshadow
