@@ -28,6 +28,9 @@ namespace Smart6.Tests
 
         public void Dispose()
         {
+            // A dialog takes the quit message that Application.Exit may have left, which would
+            // otherwise end the next test's first dialog at once.
+            Run(() => new Form().ShowDialog());
             Directory.Delete(Folder, true);
         }
 

@@ -123,7 +123,9 @@ namespace Smart6.Tests
         [Fact]
         public void CloseHidesToTheTray_ShowAndDoubleClickBringItBack_ExitEnds()
         {
+            // Shown behind the board check: Form1_Load, which runs it, is taken off the Load event.
             Form1 form = new Form1();
+            form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "Form1_Load");
             form.Show();
             NotifyIcon tray = Get<NotifyIcon>(form, "NTF");
             PictureBox close = Get<PictureBox>(form, "btnClose");
