@@ -16,7 +16,7 @@ namespace TimeRepair
     /// </summary>
     class sdFILEINFO
     {
-        private static BitmapImage folderImg = new BitmapImage(new Uri("pack://application:,,,/Images/folder.png"));
+        private static BitmapImage folderImg = new BitmapImage(new Uri("pack://application:,,/Images/folder.png"));
         /// <summary>
         /// Icon cache keyed by the text after the last dot, without the dot: "a.txt" keys "txt". A
         /// name with no dot keys its whole name.
