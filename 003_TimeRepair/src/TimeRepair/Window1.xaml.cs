@@ -69,7 +69,7 @@ namespace TimeRepair
             TreeViewItem item = new TreeViewItem();
             item.Header = header;
             item.Tag = new string[] { path, shadowDevice };
-            item.Items.Add(null);
+            item.Items.Add("...");
             return item;
         }
 
@@ -78,7 +78,7 @@ namespace TimeRepair
             TreeViewItem item = (TreeViewItem)e.OriginalSource;
             string[] tag = (string[])item.Tag;
 
-            if (item.Items.Count != 1 || item.Items[0] != null)
+            if (item.Items.Count != 1 || !(item.Items[0] is string))
                 return;
             item.Items.Clear();
             foreach (string folder in Directory.GetDirectories(tag[0]))
