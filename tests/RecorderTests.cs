@@ -141,6 +141,32 @@ namespace Smart6.Tests
         }
 
         [Fact]
+        public void FirstStart_EnableSizeAndOk_WriteTheSettingsAndEnd()
+        {
+            bool leftOpen = false;
+            List<string> shown = new List<string>();
+            List<string> opened = Start(f =>
+            {
+                if (f is pwForm) { Click(f, "btnPwOk_Click", "edtInpPw", "123456"); return; }
+                Get<RadioButton>(f, "radbtn_Enable").Checked = true;
+                Click(f, "btnOk_Click", "edtFSize", "4096");
+                // OK must close the window; one left open is closed here, so the test fails instead of hanging.
+                Timer late = new Timer { Interval = 2000 };
+                late.Tick += delegate { late.Dispose(); if (leftOpen = f.Visible) f.Close(); };
+                late.Start();
+            }, shown);
+
+            Assert.Equal(new[] { "pwForm", "FMRSettingForm" }, opened);
+            Assert.False(leftOpen);
+            Assert.NotEmpty(shown.Single());
+            using (RegistryKey key = Settings())
+            {
+                Assert.Equal("Enable", key.GetValue("SW"));
+                Assert.Equal(4096, key.GetValue("Sizelimit"));
+            }
+        }
+
+        [Fact]
         public void Settings_EnableWritesTheUncheckedDrivesAndTheStartup_DisableClearsThem()
         {
             Set(Program, "mrDrv_List", new List<DRV_MR_STATUS> { new DRV_MR_STATUS("C:\\", true), new DRV_MR_STATUS("D:\\", true), new DRV_MR_STATUS("E:\\", true) });

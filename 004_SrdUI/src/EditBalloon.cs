@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace SrdUI
@@ -30,7 +31,8 @@ namespace SrdUI
             m_tip.IsBalloon = true;
             m_tip.ToolTipTitle = Title;
             m_tip.ToolTipIcon = (ToolTipIcon)TitleIcon;
-            m_tip.Show(Text, Parent, 3000);
+            // Shown just below the box, so the tip is not under the pointer resting on it.
+            m_tip.Show(Text, Parent, new Point(0, Parent.Height), 3000);
         }
     }
 }

@@ -27,8 +27,8 @@ namespace SrdUI
 
             RegistryKey rkey = Registry.CurrentUser;
             rkey = rkey.OpenSubKey("Software\\SRD", true);
-            // A missing key is created with defaults and none of the fields are read back, so
-            // strMnitDrive can still be null below.
+            // A missing key is created with defaults; strSw takes the SW default written there,
+            // and strMnitDrive stays null below.
             if (rkey == null)
             {
                 rkey = Registry.CurrentUser;
@@ -36,6 +36,7 @@ namespace SrdUI
                 rkey.SetValue("mDrive", "None", RegistryValueKind.String);
                 rkey.SetValue("Sizelimit", 0, RegistryValueKind.DWord);
                 rkey.SetValue("SW", "Disable", RegistryValueKind.String);
+                strSw = "Disable";
                 rkey.Flush();
                 rkey.Close();
             }

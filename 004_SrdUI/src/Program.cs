@@ -61,7 +61,7 @@ namespace SrdUI
                 new ChgPwForm().ShowDialog();
                 return;
             }
-            Application.Run(new FMRSettingForm());
+            new FMRSettingForm().ShowDialog();
         }
 
         private static OSTYPE GetOsType()
