@@ -54,6 +54,14 @@ namespace Smart6.Tests
             File.Delete(PasswordRecord);
             Run(() => { Form1 form = new Form1(); Call(form, "Form1_Load", form, EventArgs.Empty); });
             Assert.False(File.Exists(PasswordRecord));
+
+            // A password record that cannot be made: the setup fails, the start ends, the flag stays.
+            using (RegistryKey key = Registry.LocalMachine.OpenSubKey("SOFTWARE\\NORRANO\\SMART6", true))
+                key.SetValue("frist", 1);
+            Environment.SetEnvironmentVariable("BPASS_RECORD", Path.Combine(Folder, "missing", "bpass.txt"));
+            Assert.Empty(Run(() => { Form1 form = new Form1(); Call(form, "Form1_Load", form, EventArgs.Empty); }));
+            using (RegistryKey key = Registry.LocalMachine.OpenSubKey("SOFTWARE\\NORRANO\\SMART6"))
+                Assert.Equal(1, key.GetValue("frist"));
         }
 
         [Fact]

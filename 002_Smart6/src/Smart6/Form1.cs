@@ -138,6 +138,7 @@ namespace Smart6
             if (Process.GetProcessesByName(Process.GetCurrentProcess().ProcessName).Length > 1)
             {
                 Close();
+                return;
             }
             #endregion
 
@@ -151,7 +152,7 @@ namespace Smart6
 
 
             // Any nonzero "frist" value marks the first run. The BIOS password routine runs once,
-            // and then the value is set to 0 so later starts skip it.
+            // and only when it succeeds is the value set to 0 so later starts skip it.
             object Value = ObjRegKey.GetValue("frist");
 
 
@@ -163,7 +164,7 @@ namespace Smart6
                 if (nValue == -1)
                 {
                     Application.Exit();
-
+                    return;
                 }
                 ObjRegKey.SetValue("frist", 0);
             }
@@ -712,9 +713,10 @@ namespace Smart6
             //只保留磁碟根目錄
             str = str.Remove(3);
 
-            // Keeps only the drive root, as on the launch path. Example: "C:\Program Files (x86)"
-            // becomes "C:\Program Files\norrano\smart6\recovery\ver.dat".
-            str = string.Format("{0}{1}", str.ToString(), "Program Files");
+            // Keeps only the drive root and picks the folder name by language, as on the launch
+            // path. Example: "C:\Program Files (x86)" becomes
+            // "C:\Program Files\norrano\smart6\recovery\ver.dat".
+            str = string.Format("{0}{1}", str.ToString(), CultureInfo.InstalledUICulture.Name.Contains("de") ? "Programme" : "Program Files");
             //加上Recovery版本檔的路徑
             str += "\\norrano\\smart6\\recovery\\ver.dat";
 
@@ -754,6 +756,9 @@ namespace Smart6
             // The scan still runs while a button is hovered, so the state flags stay current for
             // Button_Leave.
             if (OnFlag == true) { return; }
+
+            // Each image below is a new bitmap, so the ones they replace are released at the end.
+            Image[] oldImages = { btnDBios.Image, btnTLock.Image, btnQBoot.Image, btnRecorder.Image };
 
             //依照上方的判定條件去顯示打勾圖片
             #region dualbios判斷
@@ -814,6 +819,8 @@ namespace Smart6
 
             #endregion
 
+            foreach (Image image in oldImages)
+                if (image != null) image.Dispose();
         }
 
         #endregion
