@@ -89,6 +89,12 @@ namespace Smart6.Tests
                 else f.Close();
             });
             Assert.Equal(new[] { "pwForm", "pwHintForm", "ChgPwForm" }, opened);
+
+            // A Change left from an earlier dialog does not turn a checked password into one.
+            Set(Program, "bChgPw", true);
+            pwHintForm form = new pwHintForm();
+            Click(form, "btnOK_Click", "edtPw", "123456");
+            Assert.False(Get<bool>(Program, "bChgPw"));
         }
 
         [Fact]
@@ -186,6 +192,9 @@ namespace Smart6.Tests
             drives.SetItemChecked(1, true);
             drives.SetItemChecked(2, false);
             Get<RadioButton>(form, "radbtn_Enable").Checked = true;
+            Get<TextBox>(form, "edtFSize").Text = "";
+            Assert.Equal("Please input file size limit!!", Run(() => Click(form, "btnOk_Click")).Single());
+            Assert.Equal("Disable", Settings().GetValue("SW"));
             Get<TextBox>(form, "edtFSize").Text = "1024";
             string failedStart = Run(() => Click(form, "btnOk_Click")).Single();
 

@@ -255,7 +255,15 @@ namespace SrdUI
 
                 }
 
-                rkey.SetValue("Sizelimit", edtFSize.Text, RegistryValueKind.DWord);
+                // A size that is not a number is refused before anything is written.
+                int sizeLimit;
+                if (!int.TryParse(edtFSize.Text, out sizeLimit))
+                {
+                    MessageBox.Show("Please input file size limit!!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    rkey.Close();
+                    return;
+                }
+                rkey.SetValue("Sizelimit", sizeLimit, RegistryValueKind.DWord);
                 rkey.SetValue("mDrive", drvMon, RegistryValueKind.String);
                 rkey.SetValue("SW", "Enable", RegistryValueKind.String);
 

@@ -9,6 +9,9 @@ namespace SrdUI
         public pwHintForm()
         {
             InitializeComponent();
+            // Cleared for each new dialog, as in pwForm, so that an earlier Change does not make
+            // a checked password look like a change request.
+            Program.bChgPw = false;
             // Lets Cancel close the modal dialog with DialogResult.Cancel without needing a click
             // handler.
             btnCancel.DialogResult = DialogResult.Cancel;
