@@ -182,7 +182,7 @@ namespace Smart6.Tests
             WriteState("Capacity.C=volC: ,1000,10", "Capacity.D=volD: ,1000,0", "Monitor=volC: (C%3A)");
             PreferenceForm form = null;
             Run(() => form = new PreferenceForm());
-            WithDrives(form, "C", "D");
+            WithDrives(form, "C", "D", "E");
             TrackBar slider = Get<TrackBar>(form, "m_trbCapacity");
 
             Get<RadioButton>(form, "m_rdoVolume_1").Checked = true;
@@ -191,6 +191,11 @@ namespace Smart6.Tests
             Assert.True(slider.Enabled);
 
             Get<RadioButton>(form, "m_rdoVolume_2").Checked = true;
+            Call(form, "AllDriveCapacityClick", form, EventArgs.Empty);
+            Assert.False(slider.Enabled);
+
+            // E has no profile entry: it reads as a share of 0.
+            Get<RadioButton>(form, "m_rdoVolume_3").Checked = true;
             Call(form, "AllDriveCapacityClick", form, EventArgs.Empty);
             Assert.False(slider.Enabled);
         }

@@ -324,6 +324,13 @@ internal class Module1
             MessageBox.Show( except.Message+"\nPlease contact Norrano Technology Inc., LTD.", "Warning", MessageBoxButtons.OK,MessageBoxIcon.Warning);
         }
 
+        // A drive with no profile entry gets a share of 0, which leaves its slider disabled.
+        if ( String.IsNullOrEmpty(tmpstrValue) )
+        {
+            percentage = 0;
+            return;
+        }
+
         // The text after the last comma is the percentage stored by GetSystemHddCapacity.
         indexStr = tmpstrValue.LastIndexOf(',');
         tmpStr = tmpstrValue.Substring(indexStr+1);

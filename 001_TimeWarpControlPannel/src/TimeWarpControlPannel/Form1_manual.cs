@@ -81,8 +81,8 @@ namespace TimeWarpControlPannel
                 {
                     bOneFlag = true;                
                     // Every drive's share is written, not only the edited one. On the first failed
-                    // write, the loop stops and the remaining drives keep their old values. The
-                    // enabling steps below still run after that.
+                    // write, the loop stops, the remaining drives keep their old values and
+                    // m_bCancelFlag is set. The enabling steps below still run after that.
                     for (i = 0; i < m_VolumeCapacity.Length; i++)
                     {
                         _TWCPL_CAPACITY_INFORMATION tTwCapacity = m_VolumeCapacity[i];
@@ -90,6 +90,7 @@ namespace TimeWarpControlPannel
                         bOneFlag = Module1.WriteVolumeCapacity2System(tTwCapacity.driveName, tTwCapacity.percentage);
                         if (!bOneFlag)
                         {
+                            m_bCancelFlag = true;
                             Close();
                             break;
                         }
