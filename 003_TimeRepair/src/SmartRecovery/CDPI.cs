@@ -55,9 +55,7 @@ namespace SmartRecovery
         {
             double retval = 0;   
             Init();
-            // This reads the vertical DPI, so X and Y match only when both axes share the same
-            // DPI.
-            retval = (x * m_dpiY) / 96;
+            retval = (x * m_dpiX) / 96;
             return (retval);
         }
 

@@ -18,7 +18,7 @@ namespace SmartRecovery
         private DispatcherTimer m_confirmTimer = null;
         private Process m_SRFProcess = null;
 
-        public bool m_bDisable = true;
+        public bool m_bDisable = false;
 
         public SRFilterWindow()
         {
@@ -75,7 +75,8 @@ namespace SmartRecovery
                 catch (System.ComponentModel.Win32Exception Ex)
                 {
                     // 2 and 5 are the Win32 codes for a missing file and denied access. Any other
-                    // native error is caught without a message.
+                    // native error is shown as it is. The helper never started, so the timer
+                    // closes the dialog at its first tick.
                     if (Ex.NativeErrorCode == ERROR_FILE_NOT_FOUND)
                     {
                         MessageBox.Show(Ex.Message + ". Check the path.");
@@ -84,6 +85,12 @@ namespace SmartRecovery
                     {
                         MessageBox.Show(Ex.Message + ". You do not have permission to print this file.");
                     }
+                    else
+                    {
+                        MessageBox.Show(Ex.Message);
+                    }
+                    m_SRFProcess.Dispose();
+                    m_SRFProcess = null;
                 }
 
             }
@@ -93,11 +100,13 @@ namespace SmartRecovery
         {
             if (!m_bDisable)
             {
-                // The dialog stays open until the helper exits, and setting DialogResult then
-                // closes it.
-                if (m_SRFProcess.HasExited)
+                // The dialog stays open until the helper exits, or has not started, and setting
+                // DialogResult then closes it.
+                if (m_SRFProcess == null || m_SRFProcess.HasExited)
                 {
                     this.m_confirmTimer.Stop();
+                    if (m_SRFProcess != null)
+                        m_SRFProcess.Dispose();
                     this.DialogResult = true;
                 }
             }

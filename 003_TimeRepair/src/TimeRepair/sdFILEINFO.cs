@@ -16,7 +16,7 @@ namespace TimeRepair
     /// </summary>
     class sdFILEINFO
     {
-        private static BitmapImage folderImg = new BitmapImage(new Uri("pack://application:,,/Images/folder.png"));
+        private static BitmapImage folderImg = new BitmapImage(new Uri("pack://application:,,,/Images/folder.png"));
         /// <summary>
         /// Icon cache keyed by the text after the last dot, without the dot: "a.txt" keys "txt". A
         /// name with no dot keys its whole name.
@@ -169,8 +169,9 @@ namespace TimeRepair
 
                 tmp_str = strShadowDevice + "\\" + strName;
 
+                // A name that is not found there has invalid attributes and is no folder.
                 dwAttrs = Win32.GetFileAttributes(tmp_str);
-                dwFolder = dwAttrs & Win32.FILE_ATTRIBUTE_DIRECTORY;
+                dwFolder = (dwAttrs == Win32.INVALID_FILE_ATTRIBUTES) ? 0 : dwAttrs & Win32.FILE_ATTRIBUTE_DIRECTORY;
 
                 if (dwFolder > 0)
                 {
