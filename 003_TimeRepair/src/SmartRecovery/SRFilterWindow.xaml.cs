@@ -75,8 +75,9 @@ namespace SmartRecovery
                 catch (System.ComponentModel.Win32Exception Ex)
                 {
                     // 2 and 5 are the Win32 codes for a missing file and denied access. Any other
-                    // native error is shown as it is. The helper never started, so the timer
-                    // closes the dialog at its first tick.
+                    // native error is shown as it is. The helper never started, so the timer, held
+                    // while the message is open, closes the dialog at its next tick.
+                    m_confirmTimer.Stop();
                     if (Ex.NativeErrorCode == ERROR_FILE_NOT_FOUND)
                     {
                         MessageBox.Show(Ex.Message + ". Check the path.");
@@ -91,6 +92,7 @@ namespace SmartRecovery
                     }
                     m_SRFProcess.Dispose();
                     m_SRFProcess = null;
+                    m_confirmTimer.Start();
                 }
 
             }
