@@ -79,7 +79,6 @@ namespace TimeWarpControlPannel
             {
                 if (m_isChangeFlagCapacity)
                 {
-                    bOneFlag = true;                
                     // Every drive's share is written, not only the edited one. On the first failed
                     // write, the loop stops, the remaining drives keep their old values and
                     // m_bCancelFlag is set. The enabling steps below still run after that.
@@ -127,7 +126,7 @@ namespace TimeWarpControlPannel
                 {
                    // Only the first drive is checked here, so this expects at least one detected
                    // drive.
-                   if (Module1.IsSnapshotMonitorDrive(m_VolumeCapacity[0].driveName) == bOneFlag)
+                   if (Module1.IsSnapshotMonitorDrive(m_VolumeCapacity[0].driveName))
                      {
                         Module1.DisableMonitorDrive();
                      }
@@ -291,13 +290,12 @@ namespace TimeWarpControlPannel
         /// </summary>
         protected void CheckEnableSrApp()
         {
-          bool bOneFlag = true;
           int  i;
           int  nSize =  m_VolumeCapacity.Length;
 
           for (i = 0; i < nSize; i++)
           {
-            if (Module1.IsSnapshotMonitorDrive(m_VolumeCapacity[i].driveName) == bOneFlag)
+            if (Module1.IsSnapshotMonitorDrive(m_VolumeCapacity[i].driveName))
             {
                m_isPowerOnFlag = true;
                m_chkEnable.Checked = true;
@@ -318,14 +316,12 @@ namespace TimeWarpControlPannel
         /// </summary>
         private void AllDriveCapacityClick(object sender, EventArgs e)
         {
-            bool bOneFlag = true;
-            bool bEnable;
             int i = 0, j = 0, k;
 
             // Find out user select
             for (i = 0; i < m_allOfDriveList.Length; i++)
             {
-                if (m_allOfDriveList[i].Checked == bOneFlag)
+                if (m_allOfDriveList[i].Checked)
                 {
                     break;
                 }
@@ -335,25 +331,25 @@ namespace TimeWarpControlPannel
                for (j = 0; j < m_VolumeCapacity.Length; j++)
                {
                     _TWCPL_CAPACITY_INFORMATION tTwCapacity = m_VolumeCapacity[j];
-                    int percetage = tTwCapacity.percentage;
+                    int percentage = tTwCapacity.percentage;
 
                     if (string.Compare(m_allOfDriveList[i].Text,tTwCapacity.driveName) == 0)
                     {
                       //Update UI information
-                      if (percetage >= (int)15)
+                      if (percentage >= 15)
                       {
                         m_trbCapacity.Minimum = 15;
                         m_lblPercentageLow.Text = "15%";
                       }                        
                       else
                       {
-                        m_trbCapacity.Minimum = percetage;
-                        m_lblPercentageLow.Text = (percetage).ToString() + "%";
+                        m_trbCapacity.Minimum = percentage;
+                        m_lblPercentageLow.Text = percentage.ToString() + "%";
                       }
                      // A stored share of 0 leaves the slider disabled for that drive.
-                     m_trbCapacity.Enabled = ((m_VolumeCapacity[j].percentage != 0x00) ? true : false);
+                     m_trbCapacity.Enabled = m_VolumeCapacity[j].percentage != 0;
                     
-                      m_trbCapacity.Value = percetage;
+                      m_trbCapacity.Value = percentage;
                       m_lblPercentage.Text = (m_trbCapacity.Value).ToString() + "%";
                      
                       m_VolumeCapacity[j].checkFlag = true;
@@ -378,20 +374,18 @@ namespace TimeWarpControlPannel
         
         private void AllGroup_MouseCaptureChanged(object sender, EventArgs e)
         {
-           bool bOneFlag = m_chkEnable.Checked;
         }
 
         private void m_chkEnable_CheckedChanged(object sender, EventArgs e)
         {
-           bool bOneFlag = true;
            int i=0;
 
-           if (m_chkEnable.Checked == bOneFlag)
+           if (m_chkEnable.Checked)
            {
            m_grpCapacity.Enabled = true;
            for (i = 0; i < m_VolumeCapacity.Length; i++)
               {
-                 if (m_VolumeCapacity[i].checkFlag == bOneFlag)
+                 if (m_VolumeCapacity[i].checkFlag)
                   {
                     m_allOfDriveList[i].Checked = true;
                     break;
