@@ -11,7 +11,6 @@ internal class Module1
     [STAThread]
     internal static int Main(string[] args)
     {
-        bool startUI =true;
         TimeWarpControlPannel.Form1 tmpTimeWarpCPL;
         int retVal =0;
 
@@ -31,9 +30,8 @@ internal class Module1
             {
                 tmpTimeWarpCPL = new TimeWarpControlPannel.Form1();
                 Application.Run(tmpTimeWarpCPL);
-                // startUI is always true, so the result is 1 exactly when the form reports its
-                // cancel flag as set.
-                if ( tmpTimeWarpCPL.GetCancelFlag() == startUI )
+                // The result is 1 exactly when the form reports its cancel flag as set.
+                if ( tmpTimeWarpCPL.GetCancelFlag() )
                     retVal = 1;
             }
             else
@@ -57,16 +55,16 @@ internal class Module1
             switch ( tmpType )
             {
                 case TW_TASK_TRIGGER_TYPE2.TASK_TRIGGER_DAILY:
-                    retVal = 2;
+                    retVal = (int)TW_TASK_TRIGGER_TYPE2.TASK_TRIGGER_DAILY;
                     break;
                 case TW_TASK_TRIGGER_TYPE2.TASK_TRIGGER_WEEKLY:
-                    retVal = 3;
+                    retVal = (int)TW_TASK_TRIGGER_TYPE2.TASK_TRIGGER_WEEKLY;
                     break;
                 case TW_TASK_TRIGGER_TYPE2.TASK_TRIGGER_MONTHLY:
-                    retVal = 4;
+                    retVal = (int)TW_TASK_TRIGGER_TYPE2.TASK_TRIGGER_MONTHLY;
                     break;
                 case TW_TASK_TRIGGER_TYPE2.TASK_TRIGGER_MONTHLYDOW:
-                    retVal = 5;
+                    retVal = (int)TW_TASK_TRIGGER_TYPE2.TASK_TRIGGER_MONTHLYDOW;
                     break;
                 default:
                     retVal = 15;
@@ -121,23 +119,23 @@ internal class Module1
     {
         TimeWarp.CTwTaskSchedulerComponentClass tmpCompon;
         TimeWarp.CTwBackupConfigClass tmpConfig;
-        String tmpStr01 = null;
+        String cachedDailyInfo = null;
         // The day interval is fixed at 1.
         UInt32	day = 1;
-        String	tmpStr = null;
+        String	dailyInfo = null;
 
         tmpConfig = new TimeWarp.CTwBackupConfigClass();
         tmpCompon	= new TimeWarp.CTwTaskSchedulerComponentClass();
 
         try
         {
-            tmpConfig.GetSysTaskSchedule2Profile("DailyInfo",out tmpStr01);
-            tmpStr = day.ToString()+",";
-            tmpStr += enabled.ToString()+",";
-            tmpStr += startBoundary;	//date
+            tmpConfig.GetSysTaskSchedule2Profile("DailyInfo",out cachedDailyInfo);
+            dailyInfo = day.ToString()+",";
+            dailyInfo += enabled.ToString()+",";
+            dailyInfo += startBoundary;	//date
             // The scheduler is written only when the new "day,enable,date" text differs from the
             // cached DailyInfo value.
-            if ( String.Compare( tmpStr, tmpStr01 ) != 0 )
+            if ( String.Compare( dailyInfo, cachedDailyInfo ) != 0 )
                 tmpCompon.SetDailySchedule( day, enabled, startBoundary );
         }
         catch ( Exception except )
@@ -184,20 +182,20 @@ internal class Module1
             ref 	RadioButton[] radioButtonList
             )
     {
-        int retVal,driveQty;
+        int driveQty;
         int validVolumeCnt;
         long percentage;
 
         string[] drives;
         long totalFreeSize,totalSize;
-        string driveName;
+        string volumeLabel;
         DriveInfo driveinfo;
 
         long diffAreaMaximumSize;
 
 
-        string strPercentage = null;
-        string strvolumeName;
+        string strVolumeName = null;
+        string strDriveLetter;
         string strTemp;
 
         int tmpCheckFlag = 0;
@@ -211,7 +209,7 @@ internal class Module1
         // radio buttons filled.
         for ( driveQty = 0; driveQty < drives.Length; driveQty++)
         {
-            strPercentage ="";
+            strVolumeName ="";
             diffAreaMaximumSize =0;
             driveinfo = new DriveInfo( drives[driveQty] );
 
@@ -219,25 +217,24 @@ internal class Module1
                 String.Compare( driveinfo.DriveFormat,"NTFS") == 0 )
             {
                 totalSize = driveinfo.TotalSize;
-                driveName = driveinfo.VolumeLabel;
-                if ( driveName.Length != 0 )
-                    driveName += " ";
+                volumeLabel = driveinfo.VolumeLabel;
+                if ( volumeLabel.Length != 0 )
+                    volumeLabel += " ";
                 if ( totalSize >= (1024 * 1024 * 1024)  /*1GB*/)
                 {
                     //  to avoid can't get physical drive path from device manager( A:\ B:\ )
                     try
                     {
-                        tmpCompon.GetShadowCopyStorageInfo( drives[ driveQty ],out strPercentage,
+                        tmpCompon.GetShadowCopyStorageInfo( drives[ driveQty ],out strVolumeName,
                                 out diffAreaMaximumSize,out totalFreeSize,out percentage );
                         // A result of ten characters or fewer is replaced with the unique volume
                         // name for the path. The same fallback runs when the storage query throws.
-                        if ( strPercentage.Length <= 10 )
-                            tmpCompon.GetUniqueVolumeNameForPath( drives[ driveQty ], out strPercentage );
+                        if ( strVolumeName.Length <= 10 )
+                            tmpCompon.GetUniqueVolumeNameForPath( drives[ driveQty ], out strVolumeName );
                     }
-                    catch ( Exception except )
+                    catch ( Exception )
                     {
-                        String.Concat(except.Message, "\nPlease contact Norrano Technology Inc., LTD.");
-                        tmpCompon.GetUniqueVolumeNameForPath( drives[ driveQty ],out strPercentage );
+                        tmpCompon.GetUniqueVolumeNameForPath( drives[ driveQty ],out strVolumeName );
                     }
                     // Drives whose maximum snapshot area is not smaller than their total size are
                     // skipped. Those drives get no radio button and no profile entry.
@@ -273,10 +270,10 @@ internal class Module1
                         // END:trackbar min max
                         // ==========================
 
-                        strvolumeName = drives[ driveQty ].Substring( 0, 1 );
+                        strDriveLetter = drives[ driveQty ].Substring( 0, 1 );
                         // radioButtonList must have at least as many entries as there are
                         // qualifying drives, because it is indexed by the running count.
-                        radioButtonList[validVolumeCnt].Text = strvolumeName;
+                        radioButtonList[validVolumeCnt].Text = strDriveLetter;
                         radioButtonList[validVolumeCnt].Enabled =true;
                         radioButtonList[validVolumeCnt].Visible =true;
 
@@ -288,11 +285,11 @@ internal class Module1
                         // Stored as "name:label ,size,percent". The label gets a trailing space
                         // only when it is not empty. This is the format the readers split by
                         // commas.
-                        strTemp = strPercentage+":"+driveName+","+size.ToString()+","+percent.ToString();
+                        strTemp = strVolumeName+":"+volumeLabel+","+size.ToString()+","+percent.ToString();
 
                         try
                         {
-                            tmpCompon.SetCapacityOrg2Profile( strvolumeName, strTemp );
+                            tmpCompon.SetCapacityOrg2Profile( strDriveLetter, strTemp );
                         }
                         catch ( Exception except )
                         {   // not found drive in system			
@@ -303,8 +300,7 @@ internal class Module1
             }
         }
 
-        retVal = validVolumeCnt;
-        return retVal;
+        return validVolumeCnt;
     }
 
     internal static void GetSystemPercentage( String driveName, ref ValueType percentage )
@@ -460,18 +456,18 @@ internal class Module1
 
     internal static void DisableMonitorDrive()
     {
-        TimeWarp.CTwBackupComponentsClass tmpCompon0;
+        TimeWarp.CTwBackupComponentsClass tmpBackupCompon;
         TimeWarp.CTwBackupConfigClass tmpCompon;
         tmpCompon = new TimeWarp.CTwBackupConfigClass();
-        tmpCompon0	= new TimeWarp.CTwBackupComponentsClass();
+        tmpBackupCompon	= new TimeWarp.CTwBackupComponentsClass();
         Int32 count = 0;
         Int32 index = 0;
 
         try
         {
             // Existing snapshots are queried and deleted before monitoring is turned off.
-            tmpCompon0.QuerySnapshotSet( out count, out index );
-            tmpCompon0.DeleteWholeSnapshot();
+            tmpBackupCompon.QuerySnapshotSet( out count, out index );
+            tmpBackupCompon.DeleteWholeSnapshot();
             tmpCompon.DisableMonitorSnapshotDrive();
         }
         catch ( Exception except )
@@ -581,7 +577,6 @@ internal class Module1
         bool retVal = false;
 
         OperatingSystem os = System.Environment.OSVersion;
-        PlatformID id = os.Platform;
         Version	version = os.Version;
 
         // Returns true only for version 6.1. Version 6.0 and all other versions give false.
