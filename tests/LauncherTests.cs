@@ -111,7 +111,7 @@ namespace Smart6.Tests
                 WaitFor(() => Process.GetProcessesByName("fmr").Length > 0);
                 Image before = recorder.Image;
                 Call(form, "PScan_Tick", form, EventArgs.Empty);
-                Assert.True(Get<bool>(form, "Recorder"));
+                Assert.True(Get<bool>(form, "RecorderState"));
                 Assert.NotSame(before, recorder.Image);
 
                 Call(form, "Button_Enter", recorder, EventArgs.Empty);
@@ -125,7 +125,7 @@ namespace Smart6.Tests
                 process.WaitForExit();
             }
             Call(form, "PScan_Tick", form, EventArgs.Empty);
-            Assert.False(Get<bool>(form, "Recorder"));
+            Assert.False(Get<bool>(form, "RecorderState"));
         }
 
         [Fact]

@@ -71,7 +71,7 @@ namespace Smart6
         private bool DBiosState;    //DualBios運行狀態
         private bool TLockState;    //TimeLock運行狀態
         private bool QBootState;    //QuickBoot運行狀態
-        private bool Recorder;      //Recorder運行狀態
+        private bool RecorderState; //Recorder運行狀態
         /// <summary>
         /// True while the pointer is over any button. PScan_Tick then leaves the images alone so
         /// the hover image is not replaced every second.
@@ -153,10 +153,7 @@ namespace Smart6
 
             // Any nonzero "frist" value marks the first run. The BIOS password routine runs once,
             // and only when it succeeds is the value set to 0 so later starts skip it.
-            object Value = ObjRegKey.GetValue("frist");
-
-
-            int nValue = (int)Value;
+            int nValue = (int)ObjRegKey.GetValue("frist");
             if (nValue != 0)
             {
 
@@ -211,7 +208,7 @@ namespace Smart6
             else btnQBoot.BackgroundImage = Properties.Resources.QBoot_n;
 
             //如果運行則顯示打勾圖片
-            if (Recorder == true) btnRecorder.Image = Properties.Resources.Recorder_ok;
+            if (RecorderState == true) btnRecorder.Image = Properties.Resources.Recorder_ok;
             else btnRecorder.BackgroundImage = Properties.Resources.Recorder_n;
 
             //如果運行則顯示打勾圖片
@@ -277,7 +274,7 @@ namespace Smart6
                 location += "\\updexe.exe";
                 // The updater gets the argument "sm6", while every tool button below passes the
                 // same fixed argument string.
-                Process.Start(location.ToString(), "sm6");          //執行程式
+                Process.Start(location, "sm6");          //執行程式
                 btnUpdate.BackgroundImage = Properties.Resources.update_n;      //回到正常
                 return;
             }
@@ -302,7 +299,7 @@ namespace Smart6
                     location += "\\e_smart6.chm";
                 }
 
-                Process.Start(location.ToString(), "ALNERA");     //執行程式
+                Process.Start(location, "ALNERA");     //執行程式
                 btnHelp.BackgroundImage = Properties.Resources.help_n;      //回到正常
 
                 return;
@@ -323,12 +320,12 @@ namespace Smart6
                 {
                     // Any installed UI culture whose name contains "de" uses the German folder
                     // name, for example "C:\Programme".
-                    location = string.Format("{0}{1}", location.ToString(), "Programme");
+                    location = string.Format("{0}{1}", location, "Programme");
 
                 }
                 else
                 {
-                    location = string.Format("{0}{1}", location.ToString(), "Program Files");
+                    location = string.Format("{0}{1}", location, "Program Files");
                 }
                 // Runs hidden without its own window. The running state is picked up later by
                 // CheckProcessState on the timer.
@@ -336,7 +333,7 @@ namespace Smart6
 
                 //在背景執行
                 proc = new Process();
-                proc.StartInfo.FileName = location.ToString();
+                proc.StartInfo.FileName = location;
                 proc.StartInfo.Arguments = "ALNERA";
                 proc.StartInfo.CreateNoWindow = true;   //不開啟視窗
                 proc.StartInfo.WindowStyle = ProcessWindowStyle.Hidden; //設定為隱藏
@@ -351,7 +348,7 @@ namespace Smart6
                 string location = Application.StartupPath;
                 location += "\\qboost\\gsqb.exe";
 
-                Process.Start(location.ToString(), "ALNERA");     //執行程式
+                Process.Start(location, "ALNERA");     //執行程式
 
                 return;
             }
@@ -369,18 +366,18 @@ namespace Smart6
                 //判斷語系來設定路徑
                 if (CultureInfo.InstalledUICulture.Name.Contains("de") == true)
                 {
-                    location = string.Format("{0}{1}", location.ToString(), "Programme");
+                    location = string.Format("{0}{1}", location, "Programme");
 
                 }
                 else
                 {
-                    location = string.Format("{0}{1}", location.ToString(), "Program Files");
+                    location = string.Format("{0}{1}", location, "Program Files");
                 }
                 location += "\\norrano\\smart6\\recovery\\srdispatcher.exe";
 
                 //在背景執行
                 proc = new Process();
-                proc.StartInfo.FileName = location.ToString();
+                proc.StartInfo.FileName = location;
                 proc.StartInfo.Arguments = "ALNERA";
                 proc.StartInfo.CreateNoWindow = true;   //不開啟視窗
                 proc.StartInfo.WindowStyle = ProcessWindowStyle.Hidden; //設定為隱藏
@@ -398,7 +395,7 @@ namespace Smart6
                 // to the launcher's own folder, not Program Files.
                 location += "\\dbios\\sdb.exe";
 
-                Process.Start(location.ToString(), "ALNERA");
+                Process.Start(location, "ALNERA");
 
                 return;
             }
@@ -409,7 +406,7 @@ namespace Smart6
                 string location = Application.StartupPath;
                 location += "\\recorder\\srdui.exe";
 
-                Process.Start(location.ToString(), "ALNERA");
+                Process.Start(location, "ALNERA");
             }
             //如果按下定時關機鈕
             else if (thePic.Name == "btnTLock")
@@ -419,7 +416,7 @@ namespace Smart6
                 string location = Application.StartupPath;
                 location += "\\timelock\\smartlockmanager.exe";
 
-                Process.Start(location.ToString(), "ALNERA");
+                Process.Start(location, "ALNERA");
             }
         }
         #endregion
@@ -537,7 +534,7 @@ namespace Smart6
             }
             else if (thePic.Name == "btnRecorder")
             {
-                if (Recorder == true) thePic.Image = Properties.Resources.Recorder_ok;
+                if (RecorderState == true) thePic.Image = Properties.Resources.Recorder_ok;
                 else thePic.Image = Properties.Resources.Recorder_n;
                 return;
             }
@@ -580,7 +577,7 @@ namespace Smart6
             DBiosState = false;
             TLockState = false;
             QBootState = false;
-            Recorder = false;
+            RecorderState = false;
 
             //抓取現在正在執行的所有process
             Process[] MyProc = Process.GetProcesses();
@@ -611,7 +608,7 @@ namespace Smart6
                 //若有FMR則設定Recorder為true
                 if (proc.ProcessName.ToLower() == "fmr")
                 {
-                    Recorder = true;
+                    RecorderState = true;
                 }
             }
         }
@@ -716,14 +713,14 @@ namespace Smart6
             // Keeps only the drive root and picks the folder name by language, as on the launch
             // path. Example: "C:\Program Files (x86)" becomes
             // "C:\Program Files\norrano\smart6\recovery\ver.dat".
-            str = string.Format("{0}{1}", str.ToString(), CultureInfo.InstalledUICulture.Name.Contains("de") ? "Programme" : "Program Files");
+            str = string.Format("{0}{1}", str, CultureInfo.InstalledUICulture.Name.Contains("de") ? "Programme" : "Program Files");
             //加上Recovery版本檔的路徑
             str += "\\norrano\\smart6\\recovery\\ver.dat";
 
             //---------讀取設定檔部分------------
 
             //開啟ini檔
-            ini.ChangePath(str.ToString());
+            ini.ChangePath(str);
             //輸入資訊給暫存變數
             str = ini.IniReadValue("MAIN", "Version");
 
@@ -806,7 +803,7 @@ namespace Smart6
             #endregion
 
             #region 錄影判定
-            if (Recorder == true)
+            if (RecorderState == true)
             {
                 //執行中: 每次掃描都設定成打勾圖片
                 btnRecorder.Image = Properties.Resources.Recorder_ok;
