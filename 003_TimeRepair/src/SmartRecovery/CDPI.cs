@@ -36,35 +36,27 @@ namespace SmartRecovery
 
         public double ScaleX(double x)
         {
-            double retval = 0;
             Init();
             // At 144 DPI, 24 pixels become 24 * 96 / 144 = 16 units.
-            retval = (x * 96) / m_dpiX;
-            return (retval);
+            return (x * 96) / m_dpiX;
         }
 
         public double ScaleY(double y)
         {
-            double retval = 0;
             Init();
-            retval = (y * 96) / m_dpiY;
-            return (retval);
+            return (y * 96) / m_dpiY;
         }
 
         public double UnscaleX(double x)
         {
-            double retval = 0;   
             Init();
-            retval = (x * m_dpiX) / 96;
-            return (retval);
+            return (x * m_dpiX) / 96;
         }
 
         public double UnscaleY(double y)
         { 
-            double retval = 0;
             Init();
-            retval = (y * m_dpiY) / 96;
-            return (retval);
+            return (y * m_dpiY) / 96;
         }
 
         /// <summary>

@@ -60,8 +60,8 @@ namespace SmartRecovery
                 // get current execute file path.
                 //
 
-                System.Reflection.Assembly ass = System.Reflection.Assembly.GetExecutingAssembly();
-                strPath = System.IO.Path.GetDirectoryName(ass.Location);
+                System.Reflection.Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly();
+                strPath = System.IO.Path.GetDirectoryName(assembly.Location);
 
                 try
                 {

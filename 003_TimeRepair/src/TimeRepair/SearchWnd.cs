@@ -22,7 +22,7 @@ namespace TimeRepair
         int idx = 1;
         private DispatcherTimer dispatcherTimer = new DispatcherTimer();
 
-        CTwBackupComponentsClass BkCmpontClassObj = new CTwBackupComponentsClass();
+        CTwBackupComponentsClass backupComponents = new CTwBackupComponentsClass();
 
         string[] msg = {"Searching snapshot, please wait", "Searching snapshot, please wait.", 
             "Searching snapshot, please wait..", "Searching snapshot, please wait...",
@@ -74,7 +74,7 @@ namespace TimeRepair
 
             lab1.Content = msg[idx];
 
-            BkCmpontClassObj.GetPrepareInfosProcState(out SrMgmtState);
+            backupComponents.GetPrepareInfosProcState(out SrMgmtState);
 
             if (SrMgmtState == SrMgmt3ProcessState.SrMgmt3ProcessStateFinished)
             {

@@ -44,10 +44,7 @@ namespace TimeRepair
         [DllImport("kernel32.dll", CharSet = CharSet.Auto)]
         public static extern uint GetFileAttributes(string lpFileName);
 
-        [DllImport("user32.dll", SetLastError = true)]
+        [DllImport("user32.dll")]
         public static extern bool DestroyIcon(IntPtr hIcon);
-
-        [DllImport("kernel32.dll")]
-        public static extern uint GetLastError();
     }
 }

@@ -219,14 +219,9 @@ namespace TimeRepair
 
             this.isFolder = false;
 
-            bool bRes = false;
             // Icon.FromHandle does not own the handle, so it is released here, after ToBitmap has
             // copied the pixels.
-            bRes = TimeRepair.Win32.DestroyIcon(shfi.hIcon);
-            if (!bRes)
-            {
-                uint err = TimeRepair.Win32.GetLastError();
-            }
+            TimeRepair.Win32.DestroyIcon(shfi.hIcon);
         }
 
 
