@@ -12,9 +12,9 @@ namespace SrdUI
     {
         string FMRFile = "FMR.exe";
         string RunFMR = "RunFMR.exe";
-        string strMnitDrive;
+        string strMonitorDrive;
         string strSw;
-        int uFSizeLimt;
+        int nFSizeLimit;
 
         public FMRSettingForm()
         {
@@ -28,7 +28,7 @@ namespace SrdUI
             RegistryKey rkey = Registry.CurrentUser;
             rkey = rkey.OpenSubKey("Software\\SRD", true);
             // A missing key is created with defaults; strSw takes the SW default written there,
-            // and strMnitDrive stays null below.
+            // and strMonitorDrive stays null below.
             if (rkey == null)
             {
                 rkey = Registry.CurrentUser;
@@ -42,8 +42,8 @@ namespace SrdUI
             }
             else
             {
-                strMnitDrive = (string)rkey.GetValue("mDrive", "None");
-                uFSizeLimt = (int)rkey.GetValue("Sizelimit", 0);
+                strMonitorDrive = (string)rkey.GetValue("mDrive", "None");
+                nFSizeLimit = (int)rkey.GetValue("Sizelimit", 0);
                 strSw = (string)rkey.GetValue("SW", "Disable");
 
                 rkey.Flush();
@@ -52,7 +52,7 @@ namespace SrdUI
 
             foreach (DRV_MR_STATUS item in Program.mrDrv_List)
             {
-                if (item.IsCheked)
+                if (item.IsChecked)
                 {
                     chklstbxDrive.Items.Add(item.drvName, true);
                 }
@@ -67,16 +67,16 @@ namespace SrdUI
             for (int i=0; i < chklstbxDrive.Items.Count; i++ )
             {
                 string drv = chklstbxDrive.GetItemText(chklstbxDrive.Items[i]);
-                if (strMnitDrive != null)
+                if (strMonitorDrive != null)
                 {
-                    if (strMnitDrive.Contains(drv) && chklstbxDrive.GetItemChecked(i))
+                    if (strMonitorDrive.Contains(drv) && chklstbxDrive.GetItemChecked(i))
                     {
                         chklstbxDrive.SetItemChecked(i, false);
                     }
                 }
             }
 
-            edtFSize.Text = uFSizeLimt.ToString();
+            edtFSize.Text = nFSizeLimit.ToString();
             if (strSw == "Enable")
             {
                 radbtn_Enable.Checked = true;
@@ -306,8 +306,7 @@ namespace SrdUI
             // WM_DEVICECHANGE.
             if (msg == Msgs.WM_DEVICECHANGE)
             {
-                IntPtr Param = m.WParam;
-                if (Param.ToInt32() == 0x8000)
+                if (m.WParam.ToInt32() == 0x8000)
                 {
 
                     DriveInfo[] dir = System.IO.DriveInfo.GetDrives();

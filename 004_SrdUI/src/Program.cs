@@ -22,12 +22,12 @@ namespace SrdUI
     public class DRV_MR_STATUS
     {
         public string drvName;
-        public bool IsCheked;
+        public bool IsChecked;
 
         public DRV_MR_STATUS(string name, bool isChecked)
         {
             drvName = name;
-            IsCheked = isChecked;
+            IsChecked = isChecked;
         }
     }
 
