@@ -19,7 +19,7 @@ namespace SrdUI
             btnCancel.DialogResult = DialogResult.Cancel;
 
             m_eb.Title = "Invalid";
-            m_eb.TitleIcon = TooltipIcon.Error;
+            m_eb.TitleIcon = ToolTipIcon.Error;
             m_eb.Text = "The password must not contain a comma(i.e.\",\").";
             m_eb.Parent = edtNewPw;
 
@@ -30,11 +30,9 @@ namespace SrdUI
         /// </summary>
         private int Check_PWD(string PWD_Text)
         {
-            int retn;
             StringBuilder PWD = new StringBuilder(256);
             PWD.Append(PWD_Text);
-            retn = Program.pfGBTBIOSPASSW(PWD, 3);
-            return retn;
+            return Program.pfGBTBIOSPASSW(PWD, (int)GBTBIOSPASSW.CHECK);
         }
 
         /// <summary>
@@ -46,7 +44,7 @@ namespace SrdUI
             string temp = null;
             StringBuilder cmbuf = new StringBuilder(256);
 
-            if (e.KeyChar == 13) // ENTER
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (edtCurPw.Text.Length == 0)
                 {
@@ -85,7 +83,7 @@ namespace SrdUI
                         // At most 6 + 1 + 32 = 39 characters, well inside the 256-character
                         // buffer.
                         cmbuf.Append(temp);
-                        Program.pfGBTBIOSPASSW(cmbuf, 1);
+                        Program.pfGBTBIOSPASSW(cmbuf, (int)GBTBIOSPASSW.CHGPW);
                         DialogResult = DialogResult.OK;
                         return;
                     }
@@ -150,7 +148,7 @@ namespace SrdUI
                     }
 
                     cmbuf.Append(temp);
-                    Program.pfGBTBIOSPASSW(cmbuf, 1);
+                    Program.pfGBTBIOSPASSW(cmbuf, (int)GBTBIOSPASSW.CHGPW);
                     DialogResult = DialogResult.OK;
                     return;
                 }

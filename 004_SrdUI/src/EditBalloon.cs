@@ -4,17 +4,6 @@ using System.Windows.Forms;
 namespace SrdUI
 {
     /// <summary>
-    /// Same values as Windows Forms' ToolTipIcon.
-    /// </summary>
-    public enum TooltipIcon
-    {
-        None = 0,
-        Info = 1,
-        Warning = 2,
-        Error = 3,
-    }
-
-    /// <summary>
     /// A balloon tip shown on its Parent control.
     /// </summary>
     public class EditBalloon
@@ -22,7 +11,7 @@ namespace SrdUI
         private ToolTip m_tip = new ToolTip();
 
         public string Title { get; set; }
-        public TooltipIcon TitleIcon { get; set; }
+        public ToolTipIcon TitleIcon { get; set; }
         public string Text { get; set; }
         public Control Parent { get; set; }
 
@@ -30,7 +19,7 @@ namespace SrdUI
         {
             m_tip.IsBalloon = true;
             m_tip.ToolTipTitle = Title;
-            m_tip.ToolTipIcon = (ToolTipIcon)TitleIcon;
+            m_tip.ToolTipIcon = TitleIcon;
             // Shown just below the box, so the tip is not under the pointer resting on it.
             m_tip.Show(Text, Parent, new Point(0, Parent.Height), 3000);
         }

@@ -22,24 +22,19 @@ namespace SrdUI
         /// </summary>
         private int Check_PWD(string PWD_Text)
         {
-            int ret_val = 0;
             StringBuilder buf = new StringBuilder(256);
 
             buf.Append(PWD_Text);
 
-            ret_val = Program.pfGBTBIOSPASSW(buf, (int)GBTBIOSPASSW.CHECK);
-
-            return ret_val;
+            return Program.pfGBTBIOSPASSW(buf, (int)GBTBIOSPASSW.CHECK);
         }
         private int Set_New_PWD(string C_PWD_Text)
         {
-            int ret_val = 0;
             StringBuilder buf = new StringBuilder(256);
 
             buf.Append(C_PWD_Text);
 
-            ret_val = Program.pfGBTBIOSPASSW(buf, (int)GBTBIOSPASSW.CHGPW);
-            return ret_val;
+            return Program.pfGBTBIOSPASSW(buf, (int)GBTBIOSPASSW.CHGPW);
         }
         private void ChkKeys(object sender, KeyPressEventArgs e)
         {

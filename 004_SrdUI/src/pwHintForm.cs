@@ -30,7 +30,7 @@ namespace SrdUI
         /// </summary>
         private void ChkKeys(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)  // ENTER
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (edtPw.Text.Length == 0)
                 {
@@ -52,16 +52,14 @@ namespace SrdUI
         }
 
         /// <summary>
-        /// A return of 0 from the mode 3 call counts as a match; any other value counts as a wrong
+        /// A return of 0 from the CHECK call counts as a match; any other value counts as a wrong
         /// password.
         /// </summary>
         private int Check_PWD(string PWD_Text)
         {
-            int retn;
             StringBuilder PWD = new StringBuilder(256);
             PWD.Append(PWD_Text);
-            retn = Program.pfGBTBIOSPASSW(PWD, 3);
-            return retn;
+            return Program.pfGBTBIOSPASSW(PWD, (int)GBTBIOSPASSW.CHECK);
         }
 
 
