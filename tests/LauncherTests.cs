@@ -11,7 +11,7 @@ using Xunit;
 namespace Smart6.Tests
 {
     /// <summary>
-    /// Part 002, the launcher. Its motherboard check refuses here, so beside the start the jobs
+    /// Smart6, the launcher. Its motherboard check refuses here, so beside the start the jobs
     /// are driven through Form1's handlers behind that check.
     /// </summary>
     public class LauncherTests : TestBase

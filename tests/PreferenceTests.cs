@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Smart6.Tests
 {
-    /// <summary>Part 001, the Smart Recovery Preference dialog, over the TimeWarp stand-in.</summary>
+    /// <summary>TimeWarpControlPannel, the Smart Recovery Preference dialog, over the TimeWarp stand-in.</summary>
     public class PreferenceTests : TestBase
     {
         private static readonly Type Module1 = typeof(PreferenceForm).Assembly.GetType("Module1");

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Smart6.Tests
 {
-    /// <summary>Part 004, the recorder settings, through its Program over the BIOS password stand-in.</summary>
+    /// <summary>SrdUI, the recorder settings, through its Program over the BIOS password stand-in.</summary>
     public class RecorderTests : TestBase
     {
         private static readonly Type Program = typeof(pwForm).Assembly.GetType("SrdUI.Program");

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Smart6.Tests
 {
-    /// <summary>Part 003: the command-line parser, the one part of the restore window that runs here.</summary>
+    /// <summary>TimeRepair: the command-line parser, the one part of the restore window that runs here.</summary>
     public class RestoreTests
     {
         [Fact]

@@ -1,8 +1,8 @@
 // Stand-in for the maker's TimeWarp backup engine, a COM server over the Windows snapshot service
-// and task scheduler, which this machine lacks. It holds only the members that parts 001 and 003
-// call, and keeps its state in one plain text file (a "key<TAB>value" line each) so that what one
-// run writes the next run reads. The file is named by TIMEWARP_STATE, by default
-// timewarp-state.txt in the user's local application data folder.
+// and task scheduler, which this machine lacks. It holds only the members that
+// TimeWarpControlPannel and TimeRepair call, and keeps its state in one plain text file (a
+// "key<TAB>value" line each) so that what one run writes the next run reads. The file is named by
+// TIMEWARP_STATE, by default timewarp-state.txt in the user's local application data folder.
 using System;
 using System.Collections.Generic;
 using System.IO;
