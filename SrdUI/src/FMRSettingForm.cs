@@ -309,8 +309,8 @@ namespace SrdUI
                 if (m.WParam.ToInt32() == 0x8000)
                 {
 
-                    DriveInfo[] dir = System.IO.DriveInfo.GetDrives();
-                    foreach (DriveInfo d in dir)
+                    DriveInfo[] drives = System.IO.DriveInfo.GetDrives();
+                    foreach (DriveInfo d in drives)
                     {
 
                         Boolean isExisted = false;

@@ -25,7 +25,6 @@ namespace TimeRepair
         public const uint SHGFI_USEFILEATTRIBUTES = 0x10;
 
         public const uint FILE_ATTRIBUTE_DIRECTORY = 0x10;
-        public const uint FILE_ATTRIBUTE_ARCHIVE = 0x20;
         public const uint FILE_ATTRIBUTE_NORMAL = 0x80;
         public const uint INVALID_FILE_ATTRIBUTES = 0xFFFFFFFF;
 

@@ -180,7 +180,6 @@ namespace TimeRepair
                     return;
                 }
 
-                dwFolder = dwAttrs & Win32.FILE_ATTRIBUTE_ARCHIVE;
                 shfi.dwAttributes = Win32.FILE_ATTRIBUTE_NORMAL;
 
                 // The empty name asks for the generic plain-file icon. It is cached under the

@@ -220,13 +220,13 @@ namespace TimeWarpControlPannel
         private void GetSchedulesTypes()
         {
             int nTriggerType = Module1.GetSystemScheduleType();
-            ValueType triggerType = null;
+            ValueType dailyEnable = null;
 
            switch (nTriggerType)
            {
            case (int)TimeWarp.TW_TASK_TRIGGER_TYPE2.TASK_TRIGGER_DAILY:
                 m_taskTriggerType = TimeWarp.TW_TASK_TRIGGER_TYPE2.TASK_TRIGGER_DAILY;
-                Module1.GetDailyScheduleEx01(ref triggerType);
+                Module1.GetDailyScheduleEx01(ref dailyEnable);
                 break;
 
            case (int)TimeWarp.TW_TASK_TRIGGER_TYPE2.TASK_TRIGGER_WEEKLY:
